@@ -6,6 +6,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using AlriMex.WinUI3.Services;
+using AlriMex.WinUI3.Helpers;
 using System.Linq;
 using Microsoft.UI.Xaml.Input;
 using System.Runtime.CompilerServices;
@@ -371,7 +372,7 @@ namespace AlriMex.WinUI3.Views
                         string targetPath = Path.Combine(_currentPath, fileName);
 
                         // 如果目标文件已存在，添加序号
-                        targetPath = GetUniqueFileName(targetPath);
+                        targetPath = FileNameHelper.GetUniqueFileName(targetPath);
 
                         if (item.IsDirectory)
                         {
@@ -419,32 +420,6 @@ namespace AlriMex.WinUI3.Views
             {
                 LogService.WriteError("粘贴操作失败", ex);
             }
-        }
-
-        /// <summary>
-        /// Tries "name (n)ext" with n counting up from 1 until no file or folder has that name. For
-        /// example, "clip.mp4" becomes "clip (1).mp4", then "clip (2).mp4". An unused path is
-        /// returned unchanged.
-        /// </summary>
-        private string GetUniqueFileName(string filePath)
-        {
-            if (!File.Exists(filePath) && !Directory.Exists(filePath))
-                return filePath;
-
-            string directory = Path.GetDirectoryName(filePath);
-            string fileName = Path.GetFileNameWithoutExtension(filePath);
-            string extension = Path.GetExtension(filePath);
-            int counter = 1;
-
-            string newPath;
-            do
-            {
-                string newFileName = $"{fileName} ({counter}){extension}";
-                newPath = Path.Combine(directory, newFileName);
-                counter++;
-            } while (File.Exists(newPath) || Directory.Exists(newPath));
-
-            return newPath;
         }
 
         /// <summary>
