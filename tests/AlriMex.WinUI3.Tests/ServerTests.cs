@@ -151,6 +151,25 @@ public class ServerTests
     }
 
     [Fact]
+    public async Task PhonePageIsServedAtTheRoot()
+    {
+        var settings = new AppSettings();
+        var server = StartServer(settings);
+        try
+        {
+            using var http = new HttpClient();
+            var response = await http.GetAsync($"http://127.0.0.1:{settings.Port}/");
+            Assert.Equal("text/html", response.Content.Headers.ContentType?.MediaType);
+            Assert.Contains("new WebSocket(", await response.Content.ReadAsStringAsync());
+            Assert.Equal(System.Net.HttpStatusCode.NotFound, (await http.GetAsync($"http://127.0.0.1:{settings.Port}/other")).StatusCode);
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    [Fact]
     public async Task ForeignOriginIsRefusedUnlessAnyOriginIsAllowed()
     {
         var settings = new AppSettings { AllowAnyOriginWebSocket = false };
