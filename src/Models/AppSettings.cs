@@ -361,6 +361,8 @@ namespace AlriMex.WinUI3.Models
             }
         }
 
+        // Derived from BackgroundMode, so it is not saved: loaded after it, it would turn Acrylic into Mica.
+        [System.Text.Json.Serialization.JsonIgnore]
         public bool EnableTransparency
         {
             // Any backdrop other than "None" counts as transparent. For example, "Acrylic" reads

@@ -19,6 +19,8 @@ public class ServerTests
     {
         var manager = ServerManager.Instance;
         manager.Settings.Port = TestSupport.FreePort();
+        manager.Settings.PreserveClipboardTextAfterSend = true;
+        manager.Settings.InstantMaxHz = 90;
         manager.Settings.CustomShortcuts[1].IsEnabled = false;
         var events = new List<string>();
         DeviceInfo? reported = null;
@@ -43,10 +45,9 @@ public class ServerTests
 
                 var config = (await phone.ReceiveAsync())!;
                 Assert.Equal("config", (string?)config["type"]);
-                Assert.False((bool)config["preserveText"]!);
-                Assert.Equal("Frame", (string?)config["mouseSendMode"]);
-                Assert.Equal(240, (int)config["instantMaxHz"]!);
-                Assert.Equal(50L * 1024 * 1024, (long)config["maxUploadBytes"]!);
+                var settings = manager.Settings;
+                Assert.Equal((settings.PreserveClipboardTextAfterSend, settings.MouseSendMode, settings.InstantMaxHz, settings.MaxUploadBytes),
+                    ((bool)config["preserveText"]!, (string?)config["mouseSendMode"], (int)config["instantMaxHz"]!, (long)config["maxUploadBytes"]!));
 
                 var shortcuts = (await phone.ReceiveAsync())!;
                 var names = shortcuts["shortcuts"]!.Select(s => (string?)s["name"]).ToList();

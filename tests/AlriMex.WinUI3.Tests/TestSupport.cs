@@ -22,9 +22,9 @@ internal static class TestSupport
     [ModuleInitializer]
     public static void Initialize()
     {
-        Directory.CreateDirectory(Root);
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
-        Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
+        // Environment.GetFolderPath gives "" for a folder that does not exist.
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateDirectory(Path.Combine(Root, "config")).FullName);
+        Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Root, "home")).FullName);
     }
 
     public static int FreePort()
