@@ -39,7 +39,7 @@ public class UploadTests : IAsyncLifetime
     }
 
     private string[] SavedFiles() =>
-        Directory.Exists(_settings.FileUploadPath) ? Directory.GetFiles(_settings.FileUploadPath).Select(Path.GetFileName).ToArray()! : Array.Empty<string>();
+        Directory.Exists(_settings.FileUploadPath) ? Directory.GetFiles(_settings.FileUploadPath).Select(f => Path.GetFileName(f)!).ToArray() : Array.Empty<string>();
 
     [Fact]
     public async Task TakenNameGetsANumberBeforeTheExtension()
