@@ -108,7 +108,7 @@ public sealed class SimpleServer
     {
         foreach (var session in _clients.Keys.Where(s => s.Authenticated))
         {
-            await SendLockedAsync(session, () => SendShortcutsHelper.SendShortcutsList(session.Socket, _settings, Log));
+            await SendShortcutsAsync(session);
         }
     }
 
@@ -324,7 +324,7 @@ public sealed class SimpleServer
             instantMaxHz = _settings.InstantMaxHz,
             maxUploadBytes = _settings.MaxUploadBytes
         });
-        await SendLockedAsync(session, () => SendShortcutsHelper.SendShortcutsList(session.Socket, _settings, Log));
+        await SendShortcutsAsync(session);
 
         Log($"设备已连接: {device.DisplayName} ({session.Ip})");
         OnDeviceReported?.Invoke(device);
@@ -353,10 +353,15 @@ public sealed class SimpleServer
         }
 
         var maxBytes = _settings.MaxUploadBytes;
+        Task RefuseTooLargeAsync()
+        {
+            Log($"上传文件过大: {name}");
+            return RespondJsonAsync(context.Response, 413, new { ok = false, error = "size", maxUploadBytes = maxBytes });
+        }
+
         if (request.ContentLength64 > maxBytes)
         {
-            Log($"上传文件过大: {name} ({request.ContentLength64} 字节)");
-            await RespondJsonAsync(context.Response, 413, new { ok = false, error = "size", maxUploadBytes = maxBytes });
+            await RefuseTooLargeAsync();
             return;
         }
 
@@ -380,8 +385,7 @@ public sealed class SimpleServer
             if (total > maxBytes)
             {
                 File.Delete(partPath);
-                Log($"上传文件过大: {name}");
-                await RespondJsonAsync(context.Response, 413, new { ok = false, error = "size", maxUploadBytes = maxBytes });
+                await RefuseTooLargeAsync();
                 return;
             }
 
@@ -416,6 +420,11 @@ public sealed class SimpleServer
     {
         var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(message));
         return SendLockedAsync(session, () => session.Socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None));
+    }
+
+    private Task SendShortcutsAsync(ClientSession session)
+    {
+        return SendLockedAsync(session, () => SendShortcutsHelper.SendShortcutsList(session.Socket, _settings, Log));
     }
 
     private async Task SendLockedAsync(ClientSession session, Func<Task> send)

@@ -35,11 +35,7 @@ namespace AlriMex.WinUI3.Views
 
             // Server events come from its threads, so the page is updated through its DispatcherQueue.
             _server.Started += () => DispatcherQueue.TryEnqueue(UpdateServerState);
-            _server.Stopped += () => DispatcherQueue.TryEnqueue(() =>
-            {
-                _connectedCount = 0;
-                UpdateServerState();
-            });
+            _server.Stopped += () => DispatcherQueue.TryEnqueue(UpdateServerState);
             _server.OnClientConnected += () => DispatcherQueue.TryEnqueue(() =>
             {
                 _connectedCount++;
@@ -47,7 +43,7 @@ namespace AlriMex.WinUI3.Views
             });
             _server.OnClientDisconnected += () => DispatcherQueue.TryEnqueue(() =>
             {
-                _connectedCount = Math.Max(0, _connectedCount - 1);
+                _connectedCount--;
                 UpdateDevicesCount();
             });
             _server.OnDeviceReported += device => DispatcherQueue.TryEnqueue(() => AddDevice(device));
