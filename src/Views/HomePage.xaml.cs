@@ -34,7 +34,12 @@ namespace AlriMex.WinUI3.Views
             this.InitializeComponent();
 
             // Server events come from its threads, so the page is updated through its DispatcherQueue.
-            _server.Started += () => DispatcherQueue.TryEnqueue(UpdateServerState);
+            // Every start of the server, from App's auto-start or from the toggle, is followed by the firewall step.
+            _server.Started += () => DispatcherQueue.TryEnqueue(() =>
+            {
+                UpdateServerState();
+                OpenFirewallPort();
+            });
             _server.Stopped += () => DispatcherQueue.TryEnqueue(UpdateServerState);
             _server.OnClientConnected += () => DispatcherQueue.TryEnqueue(() =>
             {
@@ -50,6 +55,11 @@ namespace AlriMex.WinUI3.Views
             _server.Settings.PropertyChanged += Settings_PropertyChanged;
 
             UpdateServerState();
+            // App may have started the server before this page was created.
+            if (_server.IsRunning)
+            {
+                OpenFirewallPort();
+            }
         }
 
         private void Settings_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -95,7 +105,7 @@ namespace AlriMex.WinUI3.Views
             Devices.Insert(0, device);
         }
 
-        private async void ServerToggle_Toggled(object sender, RoutedEventArgs e)
+        private void ServerToggle_Toggled(object sender, RoutedEventArgs e)
         {
             if (_updatingToggle) return;
 
@@ -113,9 +123,11 @@ namespace AlriMex.WinUI3.Views
             {
                 UpdateServerState();
                 ShowMessage("启动服务器失败", ex.Message);
-                return;
             }
+        }
 
+        private async void OpenFirewallPort()
+        {
             if (FirewallService.IsRunningAsAdministrator())
             {
                 await Firewall.AddPortRuleAsync(_server.Settings.Port);
