@@ -112,7 +112,7 @@ namespace AlriMex.WinUI3.Models
                 var clamped = Math.Max(0.1, Math.Min(5.0, value));
                 // Changes of 0.01 or less are ignored and raise no notification, so slider jitter
                 // does not cause a flood of events.
-                if (Math.Abs(_mouseSensitivity - value) > 0.01)
+                if (Math.Abs(_mouseSensitivity - clamped) > 0.01)
                 {
                     _mouseSensitivity = clamped;
                     OnPropertyChanged();
@@ -127,7 +127,7 @@ namespace AlriMex.WinUI3.Models
             {
                 // Same 0.1–5.0 clamp and 0.01 change threshold as MouseSensitivity.
                 var clamped = Math.Max(0.1, Math.Min(5.0, value));
-                if (Math.Abs(_scrollSensitivity - value) > 0.01)
+                if (Math.Abs(_scrollSensitivity - clamped) > 0.01)
                 {
                     _scrollSensitivity = clamped;
                     OnPropertyChanged();

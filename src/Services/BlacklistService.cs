@@ -108,7 +108,7 @@ namespace AlriMex.WinUI3.Services
                     UserAgent = userAgent ?? "",
                     Ip = ip ?? "",
                     BlacklistedAt = DateTime.Now,
-                    Reason = reason ?? "手动拉黑",
+                    Reason = string.IsNullOrEmpty(reason) ? "手动拉黑" : reason,
                     Notes = ""
                 };
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Threading.Tasks;
@@ -145,18 +146,18 @@ namespace AlriMex.WinUI3.Services
                 var output = await ExecuteNetshCommandWithOutput($"advfirewall firewall show rule name=\"{inboundRuleName}\"");
                 
                 // 检查输出中是否包含规则名称和关键信息
-                if (string.IsNullOrEmpty(output) || output.Contains("未找到指定的规则"))
+                if (string.IsNullOrEmpty(output) || output.Contains("未找到指定的规则") || output.Contains("No rules match"))
                 {
                     LogService.WriteInfo($"端口 {port} 的防火墙规则不存在");
                     return false;
                 }
                 
                 // 验证防火墙规则是否包含正确的网络配置文件设置
-                // 检查是否包含必需的配置文件和其他关键设置
-                bool hasCorrectProfiles = output.Contains("方向:") && output.Contains("操作:") &&
-                                         output.Contains("允许") &&
-                                         (output.Contains("配置文件:") && 
-                                          (output.Contains("所有") || output.Contains("域,专用,公用") || output.Contains("Any")));
+                // 检查是否包含必需的配置文件和其他关键设置（中文或英文系统的输出）
+                bool hasCorrectProfiles = (output.Contains("方向:") || output.Contains("Direction:")) && (output.Contains("操作:") || output.Contains("Action:")) &&
+                                         (output.Contains("允许") || output.Contains("Allow")) &&
+                                         ((output.Contains("配置文件:") || output.Contains("Profiles:")) && 
+                                          (output.Contains("所有") || output.Contains("域,专用,公用") || output.Contains("Domain,Private,Public") || output.Contains("Any")));
                 
                 if (!hasCorrectProfiles)
                 {
@@ -186,8 +187,13 @@ namespace AlriMex.WinUI3.Services
             {
                 LogService.WriteInfo("开始清理所有防火墙规则");
                 
-                // 删除所有以AlriMex开头的规则
-                var success = await ExecuteNetshCommand($"advfirewall firewall delete rule name=\"{_appName}*\"");
+                // 删除所有以AlriMex开头的规则（netsh 不支持通配符，先列出全部规则再逐条删除）
+                var success = false;
+                var output = await ExecuteNetshCommandWithOutput("advfirewall firewall show rule name=all");
+                foreach (var ruleName in output.Split('\n').Select(line => line.Split(':', 2)).Where(p => p.Length == 2 && p[1].Trim().StartsWith(_appName)).Select(p => p[1].Trim()).Distinct().ToList())
+                {
+                    success |= await ExecuteNetshCommand($"advfirewall firewall delete rule name=\"{ruleName}\"");
+                }
                 
                 _currentPort = -1;
                 

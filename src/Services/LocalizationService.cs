@@ -19,7 +19,7 @@ public static class LocalizationService
     public static event Action<string>? LanguageChanged;
     
     public static string CurrentLanguage =>
-        ApplicationLanguages.PrimaryLanguageOverride ?? ApplicationLanguages.Languages[0];
+        string.IsNullOrEmpty(ApplicationLanguages.PrimaryLanguageOverride) ? ApplicationLanguages.Languages[0] : ApplicationLanguages.PrimaryLanguageOverride;
     
     /// <summary>
     /// 初始化语言

@@ -13,8 +13,8 @@ public static class LogService
     // 日志目录和文件命名
     // 使用前缀 "app_" 便于识别与过滤
     private static readonly string LogDirectory;
-    private static readonly string LogFileName;
-    private static readonly string LogFilePath;
+    // 按日期创建日志文件，每天一个新文件
+    private static string LogFilePath => Path.Combine(LogDirectory, $"app_{DateTime.Now:yyyyMMdd}.log");
     private static readonly object LogLock = new();
 
     /// <summary>
@@ -25,12 +25,6 @@ public static class LogService
         // 将日志放在程序运行目录下的 Logs 子目录
         var baseDir = AppDomain.CurrentDomain.BaseDirectory;
         LogDirectory = Path.Combine(baseDir, "Logs");
-        
-        // 按日期创建日志文件，每天一个新文件
-        LogFileName = $"app_{DateTime.Now:yyyyMMdd}.log";
-        // The date is fixed once, when the class is first used, so a process running past midnight
-        // keeps writing to the file of its start day.
-        LogFilePath = Path.Combine(LogDirectory, LogFileName);
 
         try
         {

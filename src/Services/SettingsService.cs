@@ -115,8 +115,8 @@ namespace AlriMex.WinUI3.Services
                 if (enable)
                 {
                     var exePath = System.Diagnostics.Process.GetCurrentProcess().MainModule?.FileName;
-                    // With no resolvable executable path, no registry value is written, yet
-                    // StartWithWindows is still set to true and saved below.
+                    // With no resolvable executable path or no Run key, no registry value is
+                    // written, and StartWithWindows below records it as not enabled.
                     if (!string.IsNullOrEmpty(exePath))
                     {
                         key?.SetValue("AlriMex", exePath);
@@ -131,7 +131,7 @@ namespace AlriMex.WinUI3.Services
                     LogService.WriteInfo("已从开机自启动中移除");
                 }
                 
-                _settings.StartWithWindows = enable;
+                _settings.StartWithWindows = enable && IsStartWithWindowsEnabled();
                 SaveSettings();
             }
             catch (Exception ex)
@@ -174,10 +174,8 @@ namespace AlriMex.WinUI3.Services
                         var exePath = System.Diagnostics.Process.GetCurrentProcess().MainModule?.FileName;
                         if (string.IsNullOrEmpty(exePath))
                         {
-                            LogService.WriteError("无法获取当前可执行路径", new Exception("Empty exePath"));
-                            // Returning here only ends the lambda, so the code after the await
-                            // still records StartWithWindows = true and saves it.
-                            return;
+                            // Thrown, so the code after the await does not record StartWithWindows = true.
+                            throw new InvalidOperationException("无法获取当前可执行路径");
                         }
 
                         // Doubling single quotes escapes them inside the PowerShell single-quoted
@@ -210,6 +208,12 @@ namespace AlriMex.WinUI3.Services
             catch (Exception ex)
             {
                 LogService.WriteError("设置计划任务自启失败", ex);
+                // 启用失败时记录为未启用
+                if (enable)
+                {
+                    _settings.StartWithWindows = false;
+                    SaveSettings();
+                }
             }
         }
 
@@ -226,19 +230,19 @@ namespace AlriMex.WinUI3.Services
             };
             
             using var process = System.Diagnostics.Process.Start(psi);
-            // Waiting for exit before reading the redirected streams can block indefinitely if
-            // PowerShell writes enough output to fill a pipe buffer.
-            process!.WaitForExit();
-            
+            // Both streams are read to the end before waiting for exit, stderr in the background,
+            // so a full pipe buffer cannot block PowerShell.
+            var errorRead = process!.StandardError.ReadToEndAsync();
             var output = process.StandardOutput.ReadToEnd();
-            var error = process.StandardError.ReadToEnd();
+            var error = errorRead.Result;
+            process.WaitForExit();
             
             LogService.WriteInfo($"PowerShell 输出: {output}");
             if (!string.IsNullOrWhiteSpace(error))
             {
-                // A non-empty error stream is only logged; no exception reaches the caller, so the
-                // setting is saved even when registration failed.
-                LogService.WriteError($"PowerShell 错误: {error}", new Exception(error));
+                // A non-empty error stream is thrown to the caller, so a failed registration is
+                // not saved as enabled.
+                throw new InvalidOperationException($"PowerShell 错误: {error}");
             }
         }
     }

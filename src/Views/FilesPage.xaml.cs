@@ -38,9 +38,9 @@ namespace AlriMex.WinUI3.Views
         public bool CanGoForward => _forwardStack.Count > 0;
         public bool CanGoUp => !string.IsNullOrEmpty(_currentPath) && Directory.GetParent(_currentPath) != null;
         /// <summary>
-        /// Both views are counted, even though only one is visible at a time.
+        /// Only the visible view is counted, as copy, cut and delete act on it alone.
         /// </summary>
-        public bool HasSelection => (DetailsListView?.SelectedItems?.Count > 0) || (IconsGridView?.SelectedItems?.Count > 0);
+        public bool HasSelection => (_isGridView ? IconsGridView?.SelectedItems?.Count : DetailsListView?.SelectedItems?.Count) > 0;
         public bool CanPaste => _clipboardItems.Count > 0;
         public bool IsEmpty => Items?.Count == 0;
         public Visibility EmptyStateVisibility => IsEmpty ? Visibility.Visible : Visibility.Collapsed;
@@ -49,7 +49,7 @@ namespace AlriMex.WinUI3.Views
         {
             get
             {
-                var selectedCount = (DetailsListView?.SelectedItems?.Count ?? 0) + (IconsGridView?.SelectedItems?.Count ?? 0);
+                var selectedCount = (_isGridView ? IconsGridView?.SelectedItems?.Count : DetailsListView?.SelectedItems?.Count) ?? 0;
                 return selectedCount > 0 ? $"已选择 {selectedCount} 个项目" : "";
             }
         }
@@ -73,6 +73,8 @@ namespace AlriMex.WinUI3.Views
 
         private async Task LoadCurrentDirectoryAsync()
         {
+            // 记录本次加载的目录：较早的加载晚于较新的加载完成时，丢弃其结果
+            var loadingPath = _currentPath;
             try
             {
                 // Directory enumeration runs on the thread pool. The await resumes on the UI
@@ -95,6 +97,7 @@ namespace AlriMex.WinUI3.Views
                     // Folders come first, then files, each group ordered by Name.
                     return dirs.Concat(files).ToList();
                 });
+                if (loadingPath != _currentPath) return;
 
                 Items.Clear();
                 foreach (var item in items)
@@ -183,6 +186,7 @@ namespace AlriMex.WinUI3.Views
             // Clearing the thumbnail cache forces previews of edited files to be rebuilt on
             // reload.
             _imageCache.Clear();
+            _cacheOrder.Clear();
             _ = LoadCurrentDirectoryAsync();
         }
 
@@ -201,6 +205,7 @@ namespace AlriMex.WinUI3.Views
                 IconsGridView.Visibility = Visibility.Collapsed;
                 ViewModeIcon.Glyph = "\uE80A";
             }
+            UpdateBindings();
         }
 
         /// <summary>
@@ -424,10 +429,12 @@ namespace AlriMex.WinUI3.Views
 
         /// <summary>
         /// Recursive copy: files first, then each subfolder. File.Copy is called without overwrite,
-        /// so any exception propagates to the caller's per-item catch.
+        /// so any exception propagates to the caller's per-item catch. The new top target folder is
+        /// skipped where it lies inside the source, so a folder pasted into itself is not copied again.
         /// </summary>
-        private void CopyDirectory(string sourceDir, string targetDir)
+        private void CopyDirectory(string sourceDir, string targetDir, string? rootTargetDir = null)
         {
+            rootTargetDir ??= targetDir;
             Directory.CreateDirectory(targetDir);
 
             foreach (var file in Directory.GetFiles(sourceDir))
@@ -439,9 +446,10 @@ namespace AlriMex.WinUI3.Views
 
             foreach (var directory in Directory.GetDirectories(sourceDir))
             {
+                if (string.Equals(Path.GetFullPath(directory), Path.GetFullPath(rootTargetDir), StringComparison.OrdinalIgnoreCase)) continue;
                 string dirName = Path.GetFileName(directory);
                 string targetSubDir = Path.Combine(targetDir, dirName);
-                CopyDirectory(directory, targetSubDir);
+                CopyDirectory(directory, targetSubDir, rootTargetDir);
             }
         }
 

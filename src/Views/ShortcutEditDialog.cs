@@ -137,8 +137,8 @@ namespace AlriMex.WinUI3.Views
                     keys.Add(mainKey);
                 }
 
-                // 只有包含了至少两个按键的组合才更新输入框
-                if (keys.Count > 1)
+                // 只有包含了至少两个按键、且有修饰键以外的触发键的组合才更新输入框
+                if (keys.Count > 1 && keys.Count > (ctrlPressed ? 1 : 0) + (shiftPressed ? 1 : 0) + (altPressed ? 1 : 0))
                 {
                     _keysTextBox.Text = string.Join($" {StringsProvider.Instance["Shortcuts_Key_Combined_By"]} ", keys);
                 }

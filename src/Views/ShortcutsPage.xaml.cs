@@ -400,10 +400,10 @@ namespace AlriMex.WinUI3.Views
                     keys.Add(keyText);
                 }
 
-                // The text changes only when there are at least two parts. For example, Ctrl held
-                // plus A gives "Ctrl + A", while a bare A (one part) is ignored. Ctrl and Shift
-                // with no other key give "Ctrl + Shift".
-                if (keys.Count > 1)
+                // The text changes only when there are at least two parts and one of them is not a
+                // modifier. For example, Ctrl held plus A gives "Ctrl + A", while a bare A (one
+                // part) and Ctrl and Shift with no other key are ignored.
+                if (keys.Count > 1 && keys.Count > (isCtrlPressed ? 1 : 0) + (isShiftPressed ? 1 : 0) + (isAltPressed ? 1 : 0))
                 {
                     // The " + " separator matches the Split('+') plus Trim used when a card is
                     // built.
@@ -529,16 +529,18 @@ namespace AlriMex.WinUI3.Views
                 var result = await dialog.ShowAsync();
                 // SaveShortcutsButton_Click is async void, so this call is not awaited. Everything
                 // before its first await, including SaveSettings and clearing the flag, still runs
-                // before this returns true. The broadcast may finish after navigation.
+                // before this returns; a save that threw leaves the flag set and keeps the page.
+                // The broadcast may finish after navigation.
                 if (result == ContentDialogResult.Primary)
                 {
                     // 保存
                     SaveShortcutsButton_Click(this, null);
-                    return true;
+                    return !_hasUnsavedChanges;
                 }
                 else if (result == ContentDialogResult.Secondary)
                 {
-                    // 丢弃更改
+                    // 丢弃更改：从已保存的设置恢复快捷键
+                    _settingsService.Settings.CustomShortcuts = new SettingsService().Settings.CustomShortcuts;
                     _hasUnsavedChanges = false;
                     try {
                         if (SaveShortcutsButton != null) {

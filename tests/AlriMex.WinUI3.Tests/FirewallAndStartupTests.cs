@@ -25,6 +25,7 @@ public class FirewallAndStartupTests : IDisposable
     {
         Environment.SetEnvironmentVariable("STUB_NETSH_DIR", _netshDir);
         Environment.SetEnvironmentVariable("STUB_POWERSHELL_LOG", _tasks);
+        Environment.SetEnvironmentVariable("STUB_NETSH_LANGUAGE", null);
     }
 
     private string RulesFile => Path.Combine(_folder, "rules");
@@ -51,6 +52,11 @@ public class FirewallAndStartupTests : IDisposable
         Assert.All(rules, r => Assert.Equal("18080", (string?)r["localport"]));
         Assert.All(rules, r => Assert.Equal("any", (string?)r["profile"]));
         Assert.True(await _firewall.CheckPortRuleExistsAsync(18080));
+
+        // netsh of an English Windows shows the same rule with English labels.
+        Environment.SetEnvironmentVariable("STUB_NETSH_LANGUAGE", "en");
+        Assert.True(await _firewall.CheckPortRuleExistsAsync(18080));
+        Assert.Equal(2, Rules().Count);
     }
 
     [Fact]
@@ -120,6 +126,12 @@ public class FirewallAndStartupTests : IDisposable
             viewModel.ApplyStartWithWindowsSetting();
             Assert.True(await TestSupport.WaitFor(() => File.ReadAllText(record).Length == 0));
             Assert.True(await TestSupport.WaitFor(() => File.Exists(settingsFile) && File.ReadAllText(settingsFile).Contains("\"StartWithWindows\": false")));
+
+            // The stand-in cannot record into a folder, so it reports an error as a refused registration does.
+            Environment.SetEnvironmentVariable("STUB_POWERSHELL_LOG", _folder);
+            viewModel.Settings.StartWithWindows = true;
+            viewModel.ApplyStartWithWindowsSetting();
+            Assert.True(await TestSupport.WaitFor(() => !viewModel.Settings.StartWithWindows));
         }
         finally
         {
