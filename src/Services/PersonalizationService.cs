@@ -65,7 +65,7 @@ public static class PersonalizationService
                 root.RequestedTheme = elementTheme;
             }
 
-            // 2) 将主题下沉到 TOMAR 等外壳容器
+            // 2) 将主题下沉到 NavigationView 等外壳容器
             if (App.MainWindow is MainWindow mw)
             {
                 // Errors from the shell container are ignored so that the root theme change still
@@ -245,7 +245,7 @@ public static class PersonalizationService
                     break;
             }
 
-            // 在设置主题背景后，再将主题下沉到 TOMAR，防止覆盖外壳背景
+            // 在设置主题背景后，再将主题下沉到 NavigationView，防止覆盖外壳背景
             if (mw != null)
             {
                 // A null content is passed on as ElementTheme.Default.
