@@ -225,7 +225,6 @@ namespace AlriMex.WinUI3.Views
                 }
             }
         }
-        // 添加 SetAppTheme 方法
         private void SetAppTheme(string themeTag)
         {
             if (App.MainWindow?.Content is FrameworkElement root)
@@ -245,7 +244,6 @@ namespace AlriMex.WinUI3.Views
                 }
             }
         }
-        // 添加属性变更订阅方法
         private void SubscribeToSettingsChanges()
         {
             // Each property change runs its matching side effect and then saves, so a single
