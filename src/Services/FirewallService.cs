@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Threading.Tasks;
-using static AlriMex.WinUI3.Services.SettingsService;
 
 namespace AlriMex.WinUI3.Services
 {

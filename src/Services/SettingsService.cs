@@ -187,7 +187,7 @@ namespace AlriMex.WinUI3.Services
                         // which usually needs the registering process to be elevated itself.
                         var principal = $"$principal = New-ScheduledTaskPrincipal -UserId $env:USERNAME -LogonType Interactive -RunLevel Highest";
                         var settings = $"$settings = New-ScheduledTaskSettingsSet -AllowStartIfOnBatteries -DontStopIfGoingOnBatteries";
-                        var register = $"Register-ScheduledTask -TaskName '{"AlriMex_AutoStart"}' -Action $action -Trigger $trigger -Principal $principal -Settings $settings -Force";
+                        var register = $"Register-ScheduledTask -TaskName 'AlriMex_AutoStart' -Action $action -Trigger $trigger -Principal $principal -Settings $settings -Force";
                         var command = $"\n{action}\n{trigger}\n{principal}\n{settings}\n{register}\n";
 
                         RunPowerShell(command);
